@@ -23,11 +23,11 @@ namespace konzolova_kalkulacka_20._8._2019
             Console.WriteLine("");
             Console.WriteLine("");
             Console.WriteLine("Zadejte matematickou operaci např.(5+5)*2:");
-            // ReadLine returns null at end of input. The null then passes into Compute inside the
-            // try and ends at the invalid-operation message.
-            vystup = Console.ReadLine().ToString();
             try
             {
+                // ReadLine returns null at end of input. The null's ToString then throws inside the
+                // try and the catch prints the invalid-operation message.
+                vystup = Console.ReadLine().ToString();
 
                 // DataTable.Compute evaluates the text as a column expression, so it accepts the
                 // operators, parentheses and functions of that expression language, not only

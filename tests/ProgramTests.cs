@@ -38,5 +38,11 @@ namespace konzolova_kalkulacka_20._8._2019
         {
             Assert.Contains("Operace 5+ neni platná operace!, pro opakování spuste znovu program.", Run("5+"));
         }
+
+        [Fact]
+        public void EndOfInputPrintsInvalidOperation()
+        {
+            Assert.Contains("Operace  neni platná operace!, pro opakování spuste znovu program.", Run(""));
+        }
     }
 }
