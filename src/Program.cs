@@ -7,8 +7,8 @@ namespace konzolova_kalkulacka_20._8._2019
     {
         static void Main(string[] args)
         {
-            string vystup = "";
             string vstup = "";
+            string vystup = "";
 
 
             Console.WriteLine("|------------------------------------------------------------------------|");
@@ -27,14 +27,14 @@ namespace konzolova_kalkulacka_20._8._2019
             {
                 // ReadLine returns null at end of input. The null's ToString then throws inside the
                 // try and the catch prints the invalid-operation message.
-                vystup = Console.ReadLine().ToString();
+                vstup = Console.ReadLine().ToString();
 
                 // DataTable.Compute evaluates the text as a column expression, so it accepts the
                 // operators, parentheses and functions of that expression language, not only
                 // arithmetic. Integer division such as 7/2 yields a decimal result.
-                vstup = new DataTable().Compute(vystup, null).ToString();
+                vystup = new DataTable().Compute(vstup, null).ToString();
 
-                Console.WriteLine("Vysledek operace " + vystup + " je " + vstup + ".");
+                Console.WriteLine("Vysledek operace " + vstup + " je " + vystup + ".");
             
             }
             catch
@@ -42,7 +42,7 @@ namespace konzolova_kalkulacka_20._8._2019
                
                     // The bare catch turns every evaluation error into this one message, whether
                     // the cause is a syntax error, division by zero or anything else.
-                    Console.WriteLine("Operace " + vystup + " neni platná operace!, pro opakování spuste znovu program.");
+                    Console.WriteLine("Operace " + vstup + " neni platná operace!, pro opakování spuste znovu program.");
             }
             Console.WriteLine("");
             // Holds the window open until a key is pressed.
