@@ -35,14 +35,12 @@ namespace konzolova_kalkulacka_20._8._2019
                 vystup = new DataTable().Compute(vstup, null).ToString();
 
                 Console.WriteLine("Vysledek operace " + vstup + " je " + vystup + ".");
-            
             }
             catch
             {
-               
-                    // The bare catch turns every evaluation error into this one message, whether
-                    // the cause is a syntax error, division by zero or anything else.
-                    Console.WriteLine("Operace " + vstup + " neni platná operace!, pro opakování spuste znovu program.");
+                // The bare catch turns every evaluation error into this one message, whether
+                // the cause is a syntax error, division by zero or anything else.
+                Console.WriteLine("Operace " + vstup + " neni platná operace!, pro opakování spuste znovu program.");
             }
             Console.WriteLine("");
             // Holds the window open until a key is pressed.
